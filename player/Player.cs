@@ -34,18 +34,14 @@ public static class Player {
 		{
 			for(int i = (int)(float.Parse(line.Substring(5)) / Time.deltaTime); i > 0; i--) Frame();
 		}
-		else if(line == "escape")
-		{
-			Input.keyDown = KeyCode.Escape;
-			Frame();
-			Input.keyDown = KeyCode.None;
-		}
 		else
 		{
 			UIEventListener button = Shown<UIEventListener>().FirstOrDefault(b => b.name == line);
 			if(button != null) button.onClick?.Invoke(button.gameObject);
-			else GUI.clicked = line;
+			Input.keyDown = line == "escape" ? KeyCode.Escape : KeyCode.None;
+			GUI.clicked = line;
 			Frame();
+			Input.keyDown = KeyCode.None;
 			GUI.clicked = null;
 		}
 		LoadAsked();
@@ -94,23 +90,21 @@ public static class Player {
 		}
 	}
 
-	// The garage's car prefabs: the first open, the others for sale, the fourth not shown.
+	// The garage's car prefabs: Falcon open, Ghost not shown, the others for sale.
 	private static void MakeCars(Car[] cars)
 	{
 		string[] names = { "Falcon", "Cobra", "Viper", "Ghost", "Thunder" };
 		for(int i = 0; i < cars.Length; i++)
 		{
-			cars[i].gameObject.AddComponent<Rigidbody>();
-			cars[i].gameObject.AddComponent<Collider>();
-			cars[i].gameObject.SetActive(false);
-			cars[i].name = names[i];
-			cars[i].defulOpen = i == 0;
-			cars[i].show = i != 3;
-			cars[i].price = 500 * i;
-			cars[i].moveSpeed = 150 + 30 * i;
-			cars[i].accel = 40 + 10 * i;
-			cars[i].shiftSpeed = 2 + i;
-			cars[i].maxN2O = 20 + 15 * i;
+			Car car = cars[i];
+			car.gameObject.AddComponent<Rigidbody>();
+			car.gameObject.AddComponent<Collider>();
+			car.gameObject.SetActive(false);
+			car.name = names[i];
+			car.defulOpen = i == 0;
+			car.show = i != 3;
+			car.price = 500 * i;
+			car.moveSpeed = 150 + 30 * i; car.accel = 40 + 10 * i; car.shiftSpeed = 2 + i; car.maxN2O = 20 + 15 * i;
 		}
 	}
 
@@ -128,7 +122,7 @@ public static class Player {
 
 	public static T[] Shown<T>()
 	{
-		return GameObject.all.ToList().Where(go => go.activeInHierarchy).SelectMany(go => go.GetComponents<T>()).ToArray();
+		return GameObject.all.Where(go => go.activeInHierarchy).SelectMany(go => go.GetComponents<T>()).ToArray();
 	}
 
 	private static void Print()

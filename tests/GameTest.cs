@@ -20,6 +20,7 @@ public abstract class GameTest {
 		Application.platform = RuntimePlatform.LinuxPlayer;
 		Application.systemLanguage = SystemLanguage.English;
 		AudionManger.soundOff = AudionManger.musiceOff = false;
+		ZyManager.configURL = "http://127.0.0.1:9/";
 		typeof(GarageUI).GetField("carNumber", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0);
 		typeof(ZyManager).GetField("isWindowPoped", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 	}

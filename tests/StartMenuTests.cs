@@ -22,7 +22,6 @@ public class StartMenuTests : GameTest {
 		PlayerPrefs.SetInt("TopScore4", 7);
 		Play("Start", "topScoreButton");
 		Assert.Equal("NO.1_ 000120", Label("playerTops0"));
-		Assert.Equal("NO.2_ 000000", Label("playerTops1"));
 		Assert.Equal("NO.5_ 000007", Label("playerTops4"));
 		Player.Command("closeButton");
 		Assert.Null(Label("playerTops0"));

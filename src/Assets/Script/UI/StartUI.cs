@@ -12,7 +12,9 @@ public class StartUI : MonoBehaviour {
 
 	void Awake()
 	{
-
+		UMengManger.inter.Init();
+		ZyManager.InitZYCrossPromotion();
+		StartCoroutine(ZyManager.IGetRemoteConfigData());
 	}
 
 	// Use this for initialization

@@ -12,6 +12,7 @@ public class ZyManager:MonoBehaviour
 	private static string FBAdNetworkClassName = "com.weltazo.facebookads.AdNetwork";
 	private static string configADType = string.Empty;
 	private static string configAdId = string.Empty;
+	public static string configURL = "http://adconfig.example/api/config.php";
 		
 	public static void InitZYCrossPromotion()
 	{
@@ -190,7 +191,7 @@ public class ZyManager:MonoBehaviour
 		AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject> ("currentActivity");
 		args = "?pn="+activity.Call<string>("getPackageName");
 #endif
-		WWW www = new WWW("http://adconfig.example/api/config.php"+args);
+		WWW www = new WWW(configURL+args);
 		yield return www;
 		try
 		{
