@@ -23,7 +23,7 @@ public class ZyManager:MonoBehaviour
 			AndroidJavaClass logEx=new AndroidJavaClass("com.veldalio.crosspromotion.LogEx");
 			activity.Call("runOnUiThread",new AndroidJavaRunnable(()=>{
 				logEx.CallStatic("setDebug",false);
-				AndroidJavaClass cp=new AndroidJavaClass("com.veldalio.crosspromotion.ZYCrossPromotion");
+				AndroidJavaClass cp=new AndroidJavaClass(ZYCPClassName);
 				cp.CallStatic("setCurrentContext",activity);
 				cp.CallStatic("setDefaultBannerAdId",ADManger.getAdmobBannerId);
 				cp.CallStatic("init");
@@ -70,15 +70,15 @@ public class ZyManager:MonoBehaviour
 		{
 			AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject> ("currentActivity");
-			AndroidJavaClass logEx=new AndroidJavaClass(className);
+			AndroidJavaClass javaClass=new AndroidJavaClass(className);
 			activity.Call("runOnUiThread",new AndroidJavaRunnable(()=>{
 				if(args!=null)
 				{
-					logEx.CallStatic(methodName,args);
+					javaClass.CallStatic(methodName,args);
 				}
 				else
 				{
-					logEx.CallStatic(methodName);
+					javaClass.CallStatic(methodName);
 				}
 			}));
 		}
@@ -94,15 +94,15 @@ public class ZyManager:MonoBehaviour
 		{
 			AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject> ("currentActivity");
-			AndroidJavaClass logEx=new AndroidJavaClass(className);
+			AndroidJavaClass javaClass=new AndroidJavaClass(className);
 
 			if(args!=null)
 			{
-				result = logEx.CallStatic<T>(methodName,args);
+				result = javaClass.CallStatic<T>(methodName,args);
 			}
 			else
 			{
-				result = logEx.CallStatic<T>(methodName);
+				result = javaClass.CallStatic<T>(methodName);
 			}
 		}
 
@@ -120,9 +120,9 @@ public class ZyManager:MonoBehaviour
 			AndroidJavaClass jc = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject activity = jc.GetStatic<AndroidJavaObject> ("currentActivity");
 			activity.Call("runOnUiThread",new AndroidJavaRunnable(()=>{
-				AndroidJavaClass logEx=new AndroidJavaClass(FBAdNetworkClassName);
-				logEx.CallStatic("setActivity",activity);
-				logEx.CallStatic("setPlacementId",adid);
+				AndroidJavaClass javaClass=new AndroidJavaClass(FBAdNetworkClassName);
+				javaClass.CallStatic("setActivity",activity);
+				javaClass.CallStatic("setPlacementId",adid);
 			}));
 		}
 	}
@@ -154,13 +154,12 @@ public class ZyManager:MonoBehaviour
 	public static ADSourceType GetConfigADSourceType()
 	{
 		ADSourceType type = ADSourceType.Admob;
-		string configADTypestr = configADType;
 		int ADType = 0;
-		if(string.IsNullOrEmpty(configADTypestr))
+		if(string.IsNullOrEmpty(configADType))
 		{
 			return type;
 		}
-		if(int.TryParse(configADTypestr,out ADType))
+		if(int.TryParse(configADType,out ADType))
 		{
 			switch(ADType)
 			{
