@@ -167,11 +167,11 @@ public class GarageUI : MonoBehaviour {
 	/// <summary>
 	/// 显示车
 	/// </summary> 
-	private void ShowCar(bool swichtNO)
+	private void ShowCar(bool next)
 	{
 		if(!carContainer.GetPlayerCar(carNumber).show)
 		{
-			Switching(swichtNO);
+			Switching(next);
 		}
 		
 		AudionManger.inter.Play("CarStartUp01",false,true);
